@@ -1,0 +1,20 @@
+using System;
+using System.Configuration;
+using Xunit;
+
+namespace Common.ConfigAPPSet.Tests
+{
+     public class AppConfigHelpTests
+     {
+         [Fact]
+         public void SetConfigValueAddsThenChangesKey()
+         {
+             string key = Guid.NewGuid().ToString();
+             Assert.True(AppConfigHelp.SetConfigValue(key, "1"));
+             Assert.Equal("1", ConfigurationManager.AppSettings[key]);
+             Assert.True(AppConfigHelp.SetConfigValue(key, "2"));
+             Assert.Equal("2", ConfigurationManager.AppSettings[key]);
+             Assert.False(AppConfigHelp.SetConfigValue(null, "1"));
+         }
+     }
+}
