@@ -16,5 +16,15 @@ namespace Common.ConfigAPPSet.Tests
              Assert.Equal("2", ConfigurationManager.AppSettings[key]);
              Assert.False(AppConfigHelp.SetConfigValue(null, "1"));
          }
+
+         [Fact]
+         public void GettersReadSavedValueOrDefault()
+         {
+             Assert.Equal("7", AppConfigHelp.GetLogSaveTime());
+             AppConfigHelp.SetConfigValue("LogSize", "20");
+             Assert.Equal("20", AppConfigHelp.GetLogSize());
+             AppConfigHelp.SetConfigValue("ReceiveCardVer", "2");
+             Assert.Equal(2, AppConfigHelp.GetReceiveCardVer());
+         }
      }
 }

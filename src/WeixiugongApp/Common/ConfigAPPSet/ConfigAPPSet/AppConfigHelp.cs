@@ -34,7 +34,7 @@ namespace Common.ConfigAPPSet
          /// <returns></returns>
          public static string GetVersion()
          {
-             return "0";
+             return ConfigurationManager.AppSettings["Version"] ?? "0";
          }
          /// <summary>
          /// 获取当前配置文件下，数据是否进行保存的字段的数据
@@ -42,7 +42,7 @@ namespace Common.ConfigAPPSet
          /// <returns></returns>
          public static string GetSaveCommand()
          {
-             return "true";
+             return ConfigurationManager.AppSettings["SaveCommand"] ?? "true";
          }
          /// <summary>
          /// 获取当前配置文件下，最大承诺发送文件长度
@@ -50,7 +50,7 @@ namespace Common.ConfigAPPSet
          /// <returns></returns>
          public static string GetCommandDataLength()
          {
-             return "700";
+             return ConfigurationManager.AppSettings["CommandDataLength"] ?? "700";
          }
          /// <summary>
          /// 获取当前配置文件下，数据是否进行强制校正的字段的数据
@@ -58,7 +58,7 @@ namespace Common.ConfigAPPSet
          /// <returns></returns>
          public static string GetIsForceAdjust()
          {
-             return "false";
+             return ConfigurationManager.AppSettings["IsForceAdjust"] ?? "false";
          }
 
          /// <summary>
@@ -67,7 +67,7 @@ namespace Common.ConfigAPPSet
          /// <returns></returns>
          public static string GetMaxLengthControl()
          {
-             return "6";
+             return ConfigurationManager.AppSettings["MaxLengthControl"] ?? "6";
          }
 
          /// <summary>
@@ -76,7 +76,7 @@ namespace Common.ConfigAPPSet
          /// <returns></returns>
          public static int GetReceiveCardVer()
          {
-             return 1;
+             return int.Parse(ConfigurationManager.AppSettings["ReceiveCardVer"] ?? "1");
          }
 
          /// <summary>
@@ -85,7 +85,7 @@ namespace Common.ConfigAPPSet
          /// <returns></returns>
          public static string GetLastRunningTime()
          {
-             return "203-253-243-72-219-118-108-14-163-176-189-130-174-223-126-82-248-104-248-1-175-28-6-147";
+             return ConfigurationManager.AppSettings["LastRunningTime"] ?? "203-253-243-72-219-118-108-14-163-176-189-130-174-223-126-82-248-104-248-1-175-28-6-147";
          }
          /// <summary>
          /// 标识当log的等级
@@ -93,7 +93,7 @@ namespace Common.ConfigAPPSet
          /// </summary>
          public static string GetLogAllowLevel()
          {
-             return "All";
+             return ConfigurationManager.AppSettings["LogAllowLevel"] ?? "All";
          }
          /// <summary>
          /// 表示log存储的时间
@@ -102,7 +102,7 @@ namespace Common.ConfigAPPSet
          /// <returns></returns>
          public static string GetLogSaveTime()
          {
-             return "7";
+             return ConfigurationManager.AppSettings["LogSaveTime"] ?? "7";
          }
          /// <summary>
          /// 表示单个log文件的最大数值
@@ -111,7 +111,7 @@ namespace Common.ConfigAPPSet
          /// <returns></returns>
          public static string GetLogSize()
          {
-             return "10";
+             return ConfigurationManager.AppSettings["LogSize"] ?? "10";
          }
          /// <summary>
          /// log的存储路径
@@ -119,7 +119,7 @@ namespace Common.ConfigAPPSet
          /// <returns></returns>
          public static string GetLogRootPath()
          {
-             return "1";
+             return ConfigurationManager.AppSettings["LogRootPath"] ?? "1";
          }
 
          /// <summary>  
@@ -127,7 +127,7 @@ namespace Common.ConfigAPPSet
          /// </summary>
          public static string GetServerAddress()
          {
-             return "http://203.0.113.10:8081";
+             return ConfigurationManager.AppSettings["ServerAddress"] ?? "http://203.0.113.10:8081";
          }
      }
 }
